@@ -15,12 +15,14 @@ public static class Input
     public static float horizontal;
     public static float GetAxis(string axisName) => horizontal;
 }
+
 public static class Random
 {
     static readonly System.Random random = new(1);
     public static float Range(float min, float max) => min + (float)random.NextDouble() * (max - min);
     public static int Range(int min, int max) => random.Next(min, max);
 }
+
 public class GameObject
 {
     public static List<GameObject> scene = new();
