@@ -18,7 +18,7 @@ for (int frame = 1; frame <= float.Parse(args[1]) * 60; frame++)
         SceneManager.requested = null;
         GameObject.scene.Clear();
         new GameObject(road = new Renderer(), new BGScroller());
-        new GameObject(new Collider2D(), car = new CarController(), sound = new SoundController { takeOff = new AudioSource { isPlaying = true }, acceleration = new AudioSource() }) { transform = { position = new(0, -4, 0) } };
+        new GameObject(new Collider2D(), car = new CarController(), sound = new SoundController { takeOff = new AudioSource { playedAt = 0 }, acceleration = new AudioSource() }) { transform = { position = new(0, -4, 0) } };
         var enemy = new GameObject(new Collider2D(), new EnemyController()) { tag = "Enemy", activeSelf = false };
         new GameObject(new EnemySpawner { enemies = [enemy, enemy, enemy, enemy] }) { transform = { position = new(0, 7, 0) } };
         GameObject.scene.SelectMany(o => o.components).ToList().ForEach(component => Call(component, "Start"));
@@ -42,7 +42,7 @@ for (int frame = 1; frame <= float.Parse(args[1]) * 60; frame++)
     }
     if (frame % 60 == 0)
     {
-        Console.WriteLine($"{frame / 60}s: road {road.material.mainTextureOffset.y:0.##}, car {car.transform.position.x:F2}, enemies {GameObject.scene.Count(o => o.activeSelf && o.tag == "Enemy")}, accelerating {sound.acceleration.isPlaying}");
+        Console.WriteLine($"{frame / 60}s: road {road.material.mainTextureOffset.y:0.##}, car {car.transform.position.x:F2}, enemies {GameObject.scene.Count(o => o.activeSelf && o.tag == "Enemy")}{sound.acceleration.playedAt:', acceleration from '0.#'s'}");
     }
 }
 

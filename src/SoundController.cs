@@ -5,9 +5,9 @@ public class SoundController : MonoBehaviour
     public AudioSource takeOff;
     public AudioSource acceleration;
 
-    void Update()
+    void Start()
     {
-        // TurnOnAcceleration runs 5 seconds after each scheduling call.
+        // TurnOnAcceleration runs once, 5 seconds after Start.
         Invoke("TurnOnAcceleration", 5f);
     }
 

@@ -53,9 +53,9 @@ public class Collider2D : Component { }
 
 public class AudioSource : Component
 {
-    public bool isPlaying;
-    public void Play() => isPlaying = true;
-    public void Stop() => isPlaying = false;
+    public float? playedAt;
+    public void Play() => playedAt = Time.time;
+    public void Stop() => playedAt = null;
 }
 
 public class MonoBehaviour : Component
